@@ -42,20 +42,20 @@ namespace BizTalkZombieManagement.Service
             }
         }
 
-        private static void SaveMessages(Guid ServiceInstanceID, IEnumerable<Guid> MessagesID,BTArtifactLogic btArtifact)
+        private static void SaveMessages(Guid serviceInstanceId, IEnumerable<Guid> messageIds,BTArtifactLogic btArtifact)
         {
             LogHelper.WriteInfo(ResourceLogic.GetString("SavingMessage"));
             //getting Right layer to save the message
-            Contracts.CustomInterfaces.ITransportLayer l = ConfigParameter.GettingTheRightLayer();
+            Contracts.CustomInterfaces.ITransportLayer transportLayer = ConfigParameter.GettingTheRightLayer();
             string msgBody;
             //Writing Messages in the Right Transport layer
-            foreach (Guid id in MessagesID )
+            foreach (Guid id in messageIds )
             {
                 //get the message body
-                msgBody = btArtifact.GetMessageBodyByMessageId(id,ServiceInstanceID);
+                msgBody = btArtifact.GetMessageBodyByMessageId(id,serviceInstanceId);
                 // Each body is sent and counted one at a time, so a failure midway leaves earlier
                 // messages already sent and counted.
-                l.SendMessage(msgBody,id);
+                transportLayer.SendMessage(msgBody,id);
                 PerfCounterAsync.UpdateStatistic();
             }
             LogHelper.WriteInfo(ResourceLogic.GetString("SavedMessage"));
